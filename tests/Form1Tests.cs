@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Alphaleonis.Win32.Vss;
 using Datensicherung;
@@ -158,5 +159,55 @@ public class Form1Tests
             Assert.StartsWith("Ihre Lizenz ist per " + new DateTime(2025, 12, 31) + " abgelaufen", meldung);
         });
         Assert.Equal("C:\\Daten\n", File.ReadAllText(DatensicherungTxt));
+    }
+
+    private static void LizenzErneuern(Form form, Action<Form> imDialog)
+    {
+        var info = (ToolStripMenuItem)form.MainMenuStrip.Items["lizenzErneuernToolStripMenuItem"];
+        ImDialog(info.DropDownItems["lizenzErneuernToolStripMenuItem1"].PerformClick, imDialog);
+    }
+
+    [Fact]
+    public void LizenzErneuern_SpeichertSchluesselUndSchliesst()
+    {
+        string schluessel = Convert.ToBase64String(Encoding.UTF8.GetBytes("01.06.2024"));
+        bool offen = true;
+
+        MitFenster(form => LizenzErneuern(form, dialog =>
+        {
+            Feld<TextBox>(dialog, "textBoxSchluessel").Text = schluessel;
+            Feld<Button>(dialog, "btnUebernehmen").PerformClick();
+            offen = dialog.Visible;
+            if (offen)
+            {
+                dialog.Close();
+            }
+        }));
+
+        Assert.False(offen);
+        Assert.Equal(new[] { schluessel }, File.ReadAllLines(Lizenz.LizenzDatei));
+    }
+
+    [Theory]
+    [InlineData("")]
+    [InlineData("kein Base64!")]
+    [InlineData("a2VpbiBEYXR1bQ==")]
+    public void LizenzErneuern_UngueltigerSchluessel_WirdAbgelehnt(string schluessel)
+    {
+        MitFenster(form =>
+        {
+            string vorher = File.ReadAllText(Lizenz.LizenzDatei);
+            string meldung = null;
+
+            LizenzErneuern(form, dialog =>
+            {
+                Feld<TextBox>(dialog, "textBoxSchluessel").Text = schluessel;
+                meldung = Meldung(Feld<Button>(dialog, "btnUebernehmen").PerformClick);
+                dialog.Close();
+            });
+
+            Assert.Equal("Der Lizenzschlüssel ist ungültig - bitte prüfen Sie Ihre Eingabe.", meldung);
+            Assert.Equal(vorher, File.ReadAllText(Lizenz.LizenzDatei));
+        });
     }
 }
