@@ -198,10 +198,10 @@ namespace Datensicherung
             sw.WriteLine(textBox3.Text);
             sw.WriteLine(textBox4.Text);
             sw.WriteLine(textBoxSicherung.Text);
-            sw.WriteLine(textBoxCode.Text);
+            sw.Write(textBoxCode.Text);
             sw.Close();
 
-            var process = Process.Start(new ProcessStartInfo
+            using var process = Process.Start(new ProcessStartInfo
             {
                 FileName = "cmd.exe",
                 UseShellExecute = false,
