@@ -43,8 +43,8 @@ namespace Datensicherung
             btnSichern = new Button();
             pictureBox1 = new PictureBox();
             menuStrip1 = new MenuStrip();
+            infoToolStripMenuItem = new ToolStripMenuItem();
             lizenzErneuernToolStripMenuItem = new ToolStripMenuItem();
-            lizenzErneuernToolStripMenuItem1 = new ToolStripMenuItem();
             label1 = new Label();
             ((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
             menuStrip1.SuspendLayout();
@@ -211,26 +211,26 @@ namespace Datensicherung
             // 
             // menuStrip1
             // 
-            menuStrip1.Items.AddRange(new ToolStripItem[] { lizenzErneuernToolStripMenuItem });
+            menuStrip1.Items.AddRange(new ToolStripItem[] { infoToolStripMenuItem });
             menuStrip1.Location = new Point(0, 0);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Size = new Size(1008, 24);
             menuStrip1.TabIndex = 15;
             menuStrip1.Text = "menuStrip1";
             // 
+            // infoToolStripMenuItem
+            // 
+            infoToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { lizenzErneuernToolStripMenuItem });
+            infoToolStripMenuItem.Name = "infoToolStripMenuItem";
+            infoToolStripMenuItem.Size = new Size(40, 20);
+            infoToolStripMenuItem.Text = "Info";
+            // 
             // lizenzErneuernToolStripMenuItem
             // 
-            lizenzErneuernToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { lizenzErneuernToolStripMenuItem1 });
             lizenzErneuernToolStripMenuItem.Name = "lizenzErneuernToolStripMenuItem";
-            lizenzErneuernToolStripMenuItem.Size = new Size(40, 20);
-            lizenzErneuernToolStripMenuItem.Text = "Info";
-            // 
-            // lizenzErneuernToolStripMenuItem1
-            // 
-            lizenzErneuernToolStripMenuItem1.Name = "lizenzErneuernToolStripMenuItem1";
-            lizenzErneuernToolStripMenuItem1.Size = new Size(180, 22);
-            lizenzErneuernToolStripMenuItem1.Text = "Lizenz erneuern";
-            lizenzErneuernToolStripMenuItem1.Click += lizenzErneuernToolStripMenuItem1_Click;
+            lizenzErneuernToolStripMenuItem.Size = new Size(180, 22);
+            lizenzErneuernToolStripMenuItem.Text = "Lizenz erneuern";
+            lizenzErneuernToolStripMenuItem.Click += lizenzErneuernToolStripMenuItem_Click;
             // 
             // label1
             // 
@@ -292,8 +292,8 @@ namespace Datensicherung
         private System.Windows.Forms.Button btnSichern;
         private System.Windows.Forms.PictureBox pictureBox1;
         private MenuStrip menuStrip1;
+        private ToolStripMenuItem infoToolStripMenuItem;
         private ToolStripMenuItem lizenzErneuernToolStripMenuItem;
-        private ToolStripMenuItem lizenzErneuernToolStripMenuItem1;
         private Label label1;
     }
 }

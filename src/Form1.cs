@@ -234,7 +234,7 @@ namespace Datensicherung
                 vss.Dispose();
             }
         }
-        private void lizenzErneuernToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void lizenzErneuernToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             new Lizenz().ShowDialog();

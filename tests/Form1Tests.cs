@@ -163,8 +163,8 @@ public class Form1Tests
 
     private static void LizenzErneuern(Form form, Action<Form> imDialog)
     {
-        var info = (ToolStripMenuItem)form.MainMenuStrip.Items["lizenzErneuernToolStripMenuItem"];
-        ImDialog(info.DropDownItems["lizenzErneuernToolStripMenuItem1"].PerformClick, imDialog);
+        var info = (ToolStripMenuItem)form.MainMenuStrip.Items["infoToolStripMenuItem"];
+        ImDialog(info.DropDownItems["lizenzErneuernToolStripMenuItem"].PerformClick, imDialog);
     }
 
     [Fact]
