@@ -266,7 +266,7 @@ namespace Datensicherung
             MaximizeBox = false;
             Name = "Form1";
             Text = "DORDEZO Datensicherung";
-            FormClosing += Form1_FormClosing_1;
+            FormClosing += Form1_FormClosing;
             Load += Form1_Load;
             ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
             menuStrip1.ResumeLayout(false);

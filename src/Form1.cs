@@ -225,7 +225,7 @@ namespace Datensicherung
 
         }
 
-        private void Form1_FormClosing_1(object sender, FormClosingEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (vss != null && snapshotId != Guid.Empty)
             {
