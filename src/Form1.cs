@@ -25,7 +25,7 @@ namespace Datensicherung
             return pfad.TrimEnd('\\');
         }
 
-        private string PfadBereinigen2(string pfad)
+        private string ZielUnterpfad(string pfad)
         {
             return "\\" + pfad.Replace(":", "");
         }
@@ -96,30 +96,30 @@ namespace Datensicherung
 
             if (!string.IsNullOrEmpty(textBox1.Text))
             {
-                cmder = "robocopy \"" + PfadBereinigen(textBox1.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox1.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
+                cmder = "robocopy \"" + PfadBereinigen(textBox1.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox1.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
                 cmder += "\r\n";
-                cmder += "robocopy \"" + PfadBereinigen(textBox1.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox1.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox1.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox1.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
                 cmder += "\r\n";
             }
             if (!string.IsNullOrEmpty(textBox2.Text))
             {
-                cmder += "robocopy \"" + PfadBereinigen(textBox2.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox2.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox2.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox2.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
                 cmder += "\r\n";
-                cmder += "robocopy \"" + PfadBereinigen(textBox2.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox2.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox2.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox2.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
                 cmder += "\r\n";
             }
             if (!string.IsNullOrEmpty(textBox3.Text))
             {
-                cmder += "robocopy \"" + PfadBereinigen(textBox3.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox3.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox3.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox3.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
                 cmder += "\r\n";
-                cmder += "robocopy \"" + PfadBereinigen(textBox3.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox3.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox3.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox3.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
                 cmder += "\r\n";
             }
             if (!string.IsNullOrEmpty(textBox4.Text))
             {
-                cmder += "robocopy \"" + PfadBereinigen(textBox4.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox4.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox4.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox4.Text))) + "\"" + @" /E /XJ /COPY:DAT /R:0";
                 cmder += "\r\n";
-                cmder += "robocopy \"" + PfadBereinigen(textBox4.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(PfadBereinigen2(textBox4.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
+                cmder += "robocopy \"" + PfadBereinigen(textBox4.Text) + "\" \"" + (PfadBereinigen(textBoxSicherung.Text) + PfadBereinigen(ZielUnterpfad(textBox4.Text)) + @"_spiegelung") + "\" /E /XJ /MIR /R:0";
                 cmder += "\r\n";
             }
             textBoxCode.Text = cmder;
