@@ -37,55 +37,55 @@ namespace Datensicherung
 
         private void btnPfad_Click(object sender, EventArgs e)
         {
-            using (var ofd = new FolderBrowserDialog())
+            using (var fbd = new FolderBrowserDialog())
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
+                if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    textBox1.Text = ofd.SelectedPath;
+                    textBox1.Text = fbd.SelectedPath;
                 }
             }
         }
 
         private void btnPfad2_Click(object sender, EventArgs e)
         {
-            using (var ofd = new FolderBrowserDialog())
+            using (var fbd = new FolderBrowserDialog())
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
+                if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    textBox2.Text = ofd.SelectedPath;
+                    textBox2.Text = fbd.SelectedPath;
                 }
             }
         }
 
         private void btnPfad3_Click(object sender, EventArgs e)
         {
-            using (var ofd = new FolderBrowserDialog())
+            using (var fbd = new FolderBrowserDialog())
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
+                if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    textBox3.Text = ofd.SelectedPath;
+                    textBox3.Text = fbd.SelectedPath;
                 }
             }
         }
 
         private void btnPfad4_Click(object sender, EventArgs e)
         {
-            using (var ofd = new FolderBrowserDialog())
+            using (var fbd = new FolderBrowserDialog())
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
+                if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    textBox4.Text = ofd.SelectedPath;
+                    textBox4.Text = fbd.SelectedPath;
                 }
             }
         }
 
         private void btnZiel_Click(object sender, EventArgs e)
         {
-            using (var ofd = new FolderBrowserDialog())
+            using (var fbd = new FolderBrowserDialog())
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
+                if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    textBoxSicherung.Text = ofd.SelectedPath;
+                    textBoxSicherung.Text = fbd.SelectedPath;
                 }
             }
         }
